@@ -198,5 +198,133 @@ namespace Android.Gms.Tagmanager {
 			var __this = Java.Lang.Object.GetObject<TagManagerClass> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetVerboseLoggingEnabled (enableVerboseLogging);
 		}
+
+		[Register ("getInstance", "(Landroid/content/Context;)Lcom/google/android/gms/tagmanager/TagManager;", "")]
+		public static TagManagerClass GetInstance (Android.Content.Context context)
+		{
+			if (id_getInstance_Landroid_content_Context_ == IntPtr.Zero)
+				id_getInstance_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getInstance", "(Landroid/content/Context;)Lcom/google/android/gms/tagmanager/TagManager;");
+			return Java.Lang.Object.GetObject<TagManagerClass> (JNIEnv.CallStaticObjectMethod (class_ref, id_getInstance_Landroid_content_Context_, new JValue (context)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		[Register ("loadContainerDefaultOnly", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;", "GetLoadContainerDefaultOnly_Ljava_lang_String_IHandler")]
+		public virtual Android.Gms.Common.Apis.IPendingResult LoadContainerDefaultOnly (string containerId, int defaultContainerResourceId)
+		{
+			if (id_loadContainerDefaultOnly_Ljava_lang_String_I == IntPtr.Zero)
+				id_loadContainerDefaultOnly_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "loadContainerDefaultOnly", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;");
+			IntPtr native_containerId = JNIEnv.NewString (containerId);
+			try {
+				IntPtr handle;
+				if (GetType () == ThresholdType)
+					handle = JNIEnv.CallObjectMethod (Handle, id_loadContainerDefaultOnly_Ljava_lang_String_I, new JValue (native_containerId), new JValue (defaultContainerResourceId));
+				else
+					handle = JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadContainerDefaultOnly", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;"), new JValue (native_containerId), new JValue (defaultContainerResourceId));
+				return Java.Lang.Object.GetObject<Android.Gms.Common.Apis.IPendingResult> (handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_containerId);
+			}
+		}
+
+		[Register ("loadContainerDefaultOnly", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;", "GetLoadContainerDefaultOnly_Ljava_lang_String_ILandroid_os_Handler_Handler")]
+		public virtual Android.Gms.Common.Apis.IPendingResult LoadContainerDefaultOnly (string containerId, int defaultContainerResourceId, Handler handler)
+		{
+			if (id_loadContainerDefaultOnly_Ljava_lang_String_ILandroid_os_Handler_ == IntPtr.Zero)
+				id_loadContainerDefaultOnly_Ljava_lang_String_ILandroid_os_Handler_ = JNIEnv.GetMethodID (class_ref, "loadContainerDefaultOnly", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;");
+			IntPtr native_containerId = JNIEnv.NewString (containerId);
+			try {
+				IntPtr handle;
+				if (GetType () == ThresholdType)
+					handle = JNIEnv.CallObjectMethod (Handle, id_loadContainerDefaultOnly_Ljava_lang_String_ILandroid_os_Handler_, new JValue (native_containerId), new JValue (defaultContainerResourceId), new JValue (handler));
+				else
+					handle = JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadContainerDefaultOnly", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;"), new JValue (native_containerId), new JValue (defaultContainerResourceId), new JValue (handler));
+				return Java.Lang.Object.GetObject<Android.Gms.Common.Apis.IPendingResult> (handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_containerId);
+			}
+		}
+
+		[Register ("loadContainerPreferFresh", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;", "GetLoadContainerPreferFresh_Ljava_lang_String_IHandler")]
+		public virtual Android.Gms.Common.Apis.IPendingResult LoadContainerPreferFresh (string containerId, int defaultContainerResourceId)
+		{
+			if (id_loadContainerPreferFresh_Ljava_lang_String_I == IntPtr.Zero)
+				id_loadContainerPreferFresh_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "loadContainerPreferFresh", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;");
+			IntPtr native_containerId = JNIEnv.NewString (containerId);
+			try {
+				IntPtr handle;
+				if (GetType () == ThresholdType)
+					handle = JNIEnv.CallObjectMethod (Handle, id_loadContainerPreferFresh_Ljava_lang_String_I, new JValue (native_containerId), new JValue (defaultContainerResourceId));
+				else
+					handle = JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadContainerPreferFresh", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;"), new JValue (native_containerId), new JValue (defaultContainerResourceId));
+				return Java.Lang.Object.GetObject<Android.Gms.Common.Apis.IPendingResult> (handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_containerId);
+			}
+		}
+
+		[Register ("loadContainerPreferFresh", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;", "GetLoadContainerPreferFresh_Ljava_lang_String_ILandroid_os_Handler_Handler")]
+		public virtual Android.Gms.Common.Apis.IPendingResult LoadContainerPreferFresh (string containerId, int defaultContainerResourceId, Handler handler)
+		{
+			if (id_loadContainerPreferFresh_Ljava_lang_String_ILandroid_os_Handler_ == IntPtr.Zero)
+				id_loadContainerPreferFresh_Ljava_lang_String_ILandroid_os_Handler_ = JNIEnv.GetMethodID (class_ref, "loadContainerPreferFresh", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;");
+			IntPtr native_containerId = JNIEnv.NewString (containerId);
+			try {
+				IntPtr handle;
+				if (GetType () == ThresholdType)
+					handle = JNIEnv.CallObjectMethod (Handle, id_loadContainerPreferFresh_Ljava_lang_String_ILandroid_os_Handler_, new JValue (native_containerId), new JValue (defaultContainerResourceId), new JValue (handler));
+				else
+					handle = JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadContainerPreferFresh", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;"), new JValue (native_containerId), new JValue (defaultContainerResourceId), new JValue (handler));
+				return Java.Lang.Object.GetObject<Android.Gms.Common.Apis.IPendingResult> (handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_containerId);
+			}
+		}
+
+		[Register ("loadContainerPreferNonDefault", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;", "GetLoadContainerPreferNonDefault_Ljava_lang_String_IHandler")]
+		public virtual Android.Gms.Common.Apis.IPendingResult LoadContainerPreferNonDefault (string containerId, int defaultContainerResourceId)
+		{
+			if (id_loadContainerPreferNonDefault_Ljava_lang_String_I == IntPtr.Zero)
+				id_loadContainerPreferNonDefault_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "loadContainerPreferNonDefault", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;");
+			IntPtr native_containerId = JNIEnv.NewString (containerId);
+			try {
+				IntPtr handle;
+				if (GetType () == ThresholdType)
+					handle = JNIEnv.CallObjectMethod (Handle, id_loadContainerPreferNonDefault_Ljava_lang_String_I, new JValue (native_containerId), new JValue (defaultContainerResourceId));
+				else
+					handle = JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadContainerPreferNonDefault", "(Ljava/lang/String;I)Lcom/google/android/gms/common/api/PendingResult;"), new JValue (native_containerId), new JValue (defaultContainerResourceId));
+				return Java.Lang.Object.GetObject<Android.Gms.Common.Apis.IPendingResult> (handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_containerId);
+			}
+		}
+
+		[Register ("loadContainerPreferNonDefault", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;", "GetLoadContainerPreferNonDefault_Ljava_lang_String_ILandroid_os_Handler_Handler")]
+		public virtual Android.Gms.Common.Apis.IPendingResult LoadContainerPreferNonDefault (string containerId, int defaultContainerResourceId, Handler handler)
+		{
+			if (id_loadContainerPreferNonDefault_Ljava_lang_String_ILandroid_os_Handler_ == IntPtr.Zero)
+				id_loadContainerPreferNonDefault_Ljava_lang_String_ILandroid_os_Handler_ = JNIEnv.GetMethodID (class_ref, "loadContainerPreferNonDefault", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;");
+			IntPtr native_containerId = JNIEnv.NewString (containerId);
+			try {
+				IntPtr handle;
+				if (GetType () == ThresholdType)
+					handle = JNIEnv.CallObjectMethod (Handle, id_loadContainerPreferNonDefault_Ljava_lang_String_ILandroid_os_Handler_, new JValue (native_containerId), new JValue (defaultContainerResourceId), new JValue (handler));
+				else
+					handle = JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "loadContainerPreferNonDefault", "(Ljava/lang/String;ILandroid/os/Handler;)Lcom/google/android/gms/common/api/PendingResult;"), new JValue (native_containerId), new JValue (defaultContainerResourceId), new JValue (handler));
+				return Java.Lang.Object.GetObject<Android.Gms.Common.Apis.IPendingResult> (handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_containerId);
+			}
+		}
+
+		[Register ("setVerboseLoggingEnabled", "(Z)V", "GetSetVerboseLoggingEnabled_ZHandler")]
+		public virtual void SetVerboseLoggingEnabled (bool enableVerboseLogging)
+		{
+			if (id_setVerboseLoggingEnabled_Z == IntPtr.Zero)
+				id_setVerboseLoggingEnabled_Z = JNIEnv.GetMethodID (class_ref, "setVerboseLoggingEnabled", "(Z)V");
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_setVerboseLoggingEnabled_Z, new JValue (enableVerboseLogging));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVerboseLoggingEnabled", "(Z)V"), new JValue (enableVerboseLogging));
+		}
 	}
 }

@@ -82,6 +82,7 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr id_getBestStackTraceElement_Ljava_lang_Throwable_;
 
+		[Register("getBestStackTraceElement", "(Ljava/lang/Throwable;)Ljava/lang/StackTraceElement;", "GetGetBestStackTraceElement_Ljava_lang_Throwable_Handler")]
 		public virtual unsafe StackTraceElement GetBestStackTraceElement (Java.Lang.Throwable tValue)
 		{
 			if (id_getBestStackTraceElement_Ljava_lang_Throwable_ == IntPtr.Zero)
@@ -122,6 +123,7 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr id_getCause_Ljava_lang_Throwable_;
 
+		[Register("getCause", "(Ljava/lang/Throwable;)Ljava/lang/Throwable;", "GetGetCause_Ljava_lang_Throwable_Handler")]
 		public virtual unsafe Java.Lang.Throwable GetCause (Java.Lang.Throwable tValue)
 		{
 			if (id_getCause_Ljava_lang_Throwable_ == IntPtr.Zero)
@@ -163,6 +165,7 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_;
 
+		[Register("getDescription", "(Ljava/lang/String;Ljava/lang/Throwable;)Ljava/lang/String;", "GetGetDescription_Ljava_lang_String_Ljava_lang_Throwable_Handler")]
 		public virtual unsafe string GetDescription (string threadName, Java.Lang.Throwable tValue)
 		{
 			if (id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_ == IntPtr.Zero)
@@ -202,6 +205,7 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr id_getDescription_Ljava_lang_Throwable_Ljava_lang_StackTraceElement_Ljava_lang_String_;
 
+		[Register("getDescription", "(Ljava/lang/Throwable;Ljava/lang/StackTraceElement;Ljava/lang/String;)Ljava/lang/String;", "GetGetDescription_Ljava_lang_Throwable_Ljava_lang_StackTraceElement_Ljava_lang_String_Handler")]
 		public virtual unsafe string GetDescription (Java.Lang.Throwable cause, Java.Lang.StackTraceElement element, string threadName)
 		{
 			if (id_getDescription_Ljava_lang_Throwable_Ljava_lang_StackTraceElement_Ljava_lang_String_ == IntPtr.Zero)
@@ -240,6 +244,7 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr id_setIncludedPackages_Landroid_content_Context_Ljava_util_Collection_;
 
+		[Register("setIncludedPackages", "(Landroid/content/Context;Ljava/util/Collection;)V", "GetSetIncludedPackages_Landroid_content_Context_Ljava_util_Collection_Handler")]
 		public virtual unsafe void SetIncludedPackages (Android.Content.Context context, System.Collections.Generic.ICollection<string> additionalPackages)
 		{
 			if (id_setIncludedPackages_Landroid_content_Context_Ljava_util_Collection_ == IntPtr.Zero)

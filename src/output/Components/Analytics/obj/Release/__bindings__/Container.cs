@@ -138,6 +138,22 @@ namespace Android.Gms.Tagmanager
 
 		static IntPtr id_getBoolean_Ljava_lang_String_;
 
+		[global::Android.Runtime.Register ("getBoolean", "(Ljava/lang/String;)Z", "GetGetBoolean_Ljava_lang_String_Handler")]
+		public virtual unsafe bool GetBoolean (string key)
+		{
+			if (id_getBoolean_Ljava_lang_String_ == IntPtr.Zero)
+				id_getBoolean_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getBoolean", "(Ljava/lang/String;)Z");
+			IntPtr native_key = JNIEnv.NewString (key);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod (Handle, id_getBoolean_Ljava_lang_String_, new JValue (native_key));
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getBoolean", "(Ljava/lang/String;)Z"), new JValue (native_key));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+			}
+		}
+
 		static Delegate cb_getDouble_Ljava_lang_String_;
 
 		static double n_GetDouble_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_key)
@@ -156,6 +172,22 @@ namespace Android.Gms.Tagmanager
 		}
 
 		static IntPtr id_getDouble_Ljava_lang_String_;
+
+		[global::Android.Runtime.Register ("getDouble", "(Ljava/lang/String;)D", "GetGetDouble_Ljava_lang_String_Handler")]
+		public virtual unsafe double GetDouble (string key)
+		{
+			if (id_getDouble_Ljava_lang_String_ == IntPtr.Zero)
+				id_getDouble_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getDouble", "(Ljava/lang/String;)D");
+			IntPtr native_key = JNIEnv.NewString (key);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallDoubleMethod (Handle, id_getDouble_Ljava_lang_String_, new JValue (native_key));
+				else
+					return JNIEnv.CallNonvirtualDoubleMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDouble", "(Ljava/lang/String;)D"), new JValue (native_key));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+			}
+		}
 
 		static Delegate GetGetLong_Ljava_lang_String_Handler ()
 		{
@@ -176,6 +208,22 @@ namespace Android.Gms.Tagmanager
 
 		static IntPtr id_getLong_Ljava_lang_String_;
 
+		[global::Android.Runtime.Register ("getLong", "(Ljava/lang/String;)J", "GetGetLong_Ljava_lang_String_Handler")]
+		public virtual unsafe long GetLong (string key)
+		{
+			if (id_getLong_Ljava_lang_String_ == IntPtr.Zero)
+				id_getLong_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getLong", "(Ljava/lang/String;)J");
+			IntPtr native_key = JNIEnv.NewString (key);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallLongMethod (Handle, id_getLong_Ljava_lang_String_, new JValue (native_key));
+				else
+					return JNIEnv.CallNonvirtualLongMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLong", "(Ljava/lang/String;)J"), new JValue (native_key));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+			}
+		}
+
 		static Delegate GetGetString_Ljava_lang_String_Handler ()
 		{
 			if (cb_getString_Ljava_lang_String_ == null)
@@ -194,6 +242,22 @@ namespace Android.Gms.Tagmanager
 		}
 
 		static IntPtr id_getString_Ljava_lang_String_;
+
+		[global::Android.Runtime.Register ("getString", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetString_Ljava_lang_String_Handler")]
+		public virtual unsafe string GetString (string key)
+		{
+			if (id_getString_Ljava_lang_String_ == IntPtr.Zero)
+				id_getString_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getString", "(Ljava/lang/String;)Ljava/lang/String;");
+			IntPtr native_key = JNIEnv.NewString (key);
+			try {
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getString_Ljava_lang_String_, new JValue (native_key)), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getString", "(Ljava/lang/String;)Ljava/lang/String;"), new JValue (native_key)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+			}
+		}
 
 		static Delegate cb_registerFunctionCallMacroCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallMacroCallback_;
 
@@ -214,6 +278,23 @@ namespace Android.Gms.Tagmanager
 
 		static IntPtr id_registerFunctionCallMacroCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallMacroCallback_;
 
+		[global::Android.Runtime.Register ("registerFunctionCallMacroCallback", "(Ljava/lang/String;Lcom/google/android/gms/tagmanager/Container$FunctionCallMacroCallback;)V", "GetRegisterFunctionCallMacroCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallMacroCallback_Handler")]
+		public virtual unsafe void RegisterFunctionCallMacroCallback (string customMacroName, global::Android.Gms.Tagmanager.Container.IFunctionCallMacroCallback customMacroCallback)
+		{
+			if (id_registerFunctionCallMacroCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallMacroCallback_ == IntPtr.Zero)
+				id_registerFunctionCallMacroCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallMacroCallback_ = JNIEnv.GetMethodID (class_ref, "registerFunctionCallMacroCallback", "(Ljava/lang/String;Lcom/google/android/gms/tagmanager/Container$FunctionCallMacroCallback;)V");
+			IntPtr native_customMacroName = JNIEnv.NewString (customMacroName);
+			IntPtr native_customMacroCallback = JNIEnv.ToLocalJniHandle (customMacroCallback);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_registerFunctionCallMacroCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallMacroCallback_, new JValue (native_customMacroName), new JValue (native_customMacroCallback));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "registerFunctionCallMacroCallback", "(Ljava/lang/String;Lcom/google/android/gms/tagmanager/Container$FunctionCallMacroCallback;)V"), new JValue (native_customMacroName), new JValue (native_customMacroCallback));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_customMacroName);
+			}
+		}
+
 		static Delegate cb_registerFunctionCallTagCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallTagCallback_;
 
 		static void n_RegisterFunctionCallTagCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallTagCallback_ (IntPtr jnienv, IntPtr native__this, IntPtr native_customTagName, IntPtr native_customTagCallback)
@@ -233,6 +314,23 @@ namespace Android.Gms.Tagmanager
 
 		static IntPtr id_registerFunctionCallTagCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallTagCallback_;
 
+		[global::Android.Runtime.Register ("registerFunctionCallTagCallback", "(Ljava/lang/String;Lcom/google/android/gms/tagmanager/Container$FunctionCallTagCallback;)V", "GetRegisterFunctionCallTagCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallTagCallback_Handler")]
+		public virtual unsafe void RegisterFunctionCallTagCallback (string customTagName, global::Android.Gms.Tagmanager.Container.IFunctionCallTagCallback customTagCallback)
+		{
+			if (id_registerFunctionCallTagCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallTagCallback_ == IntPtr.Zero)
+				id_registerFunctionCallTagCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallTagCallback_ = JNIEnv.GetMethodID (class_ref, "registerFunctionCallTagCallback", "(Ljava/lang/String;Lcom/google/android/gms/tagmanager/Container$FunctionCallTagCallback;)V");
+			IntPtr native_customTagName = JNIEnv.NewString (customTagName);
+			IntPtr native_customTagCallback = JNIEnv.ToLocalJniHandle (customTagCallback);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_registerFunctionCallTagCallback_Ljava_lang_String_Lcom_google_android_gms_tagmanager_Container_FunctionCallTagCallback_, new JValue (native_customTagName), new JValue (native_customTagCallback));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "registerFunctionCallTagCallback", "(Ljava/lang/String;Lcom/google/android/gms/tagmanager/Container$FunctionCallTagCallback;)V"), new JValue (native_customTagName), new JValue (native_customTagCallback));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_customTagName);
+			}
+		}
+
 		static Delegate cb_unregisterFunctionCallMacroCallback_Ljava_lang_String_;
 
 		static void n_UnregisterFunctionCallMacroCallback_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_customMacroName)
@@ -251,6 +349,22 @@ namespace Android.Gms.Tagmanager
 
 		static IntPtr id_unregisterFunctionCallMacroCallback_Ljava_lang_String_;
 
+		[global::Android.Runtime.Register ("unregisterFunctionCallMacroCallback", "(Ljava/lang/String;)V", "GetUnregisterFunctionCallMacroCallback_Ljava_lang_String_Handler")]
+		public virtual unsafe void UnregisterFunctionCallMacroCallback (string customMacroName)
+		{
+			if (id_unregisterFunctionCallMacroCallback_Ljava_lang_String_ == IntPtr.Zero)
+				id_unregisterFunctionCallMacroCallback_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "unregisterFunctionCallMacroCallback", "(Ljava/lang/String;)V");
+			IntPtr native_customMacroName = JNIEnv.NewString (customMacroName);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_unregisterFunctionCallMacroCallback_Ljava_lang_String_, new JValue (native_customMacroName));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "unregisterFunctionCallMacroCallback", "(Ljava/lang/String;)V"), new JValue (native_customMacroName));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_customMacroName);
+			}
+		}
+
 		static Delegate cb_unregisterFunctionCallTagCallback_Ljava_lang_String_;
 
 		static void n_UnregisterFunctionCallTagCallback_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_customTagName)
@@ -268,6 +382,22 @@ namespace Android.Gms.Tagmanager
 		}
 
 		static IntPtr id_unregisterFunctionCallTagCallback_Ljava_lang_String_;
+
+		[global::Android.Runtime.Register ("unregisterFunctionCallTagCallback", "(Ljava/lang/String;)V", "GetUnregisterFunctionCallTagCallback_Ljava_lang_String_Handler")]
+		public virtual unsafe void UnregisterFunctionCallTagCallback (string customTagName)
+		{
+			if (id_unregisterFunctionCallTagCallback_Ljava_lang_String_ == IntPtr.Zero)
+				id_unregisterFunctionCallTagCallback_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "unregisterFunctionCallTagCallback", "(Ljava/lang/String;)V");
+			IntPtr native_customTagName = JNIEnv.NewString (customTagName);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_unregisterFunctionCallTagCallback_Ljava_lang_String_, new JValue (native_customTagName));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "unregisterFunctionCallTagCallback", "(Ljava/lang/String;)V"), new JValue (native_customTagName));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_customTagName);
+			}
+		}
 
 		[global::Android.Runtime.Register ("com/google/android/gms/tagmanager/Container$FunctionCallMacroCallback", "", "Android.Gms.Tagmanager.Container/IFunctionCallMacroCallbackInvoker")]
 		public interface IFunctionCallMacroCallback : IJavaObject {
