@@ -35,21 +35,16 @@ namespace Android.Runtime {
 	public enum JniHandleOwnership {
 		DoNotTransfer,
 		TransferLocalRef,
-		TransferGlobalRef,
 	}
 
 	[StructLayout (LayoutKind.Explicit)]
 	public struct JValue {
 		[FieldOffset (0)] internal bool z;
 		[FieldOffset (0)] internal int i;
-		[FieldOffset (0)] internal long j;
-		[FieldOffset (0)] internal double d;
 		[FieldOffset (0)] internal IntPtr l;
 
 		public JValue (bool value) : this () { z = value; }
 		public JValue (int value) : this () { i = value; }
-		public JValue (long value) : this () { j = value; }
-		public JValue (double value) : this () { d = value; }
 		public JValue (IntPtr value) : this () { l = value; }
 		public JValue (IJavaObject value) : this (value == null ? IntPtr.Zero : value.Handle) {}
 	}

@@ -131,8 +131,6 @@ namespace Android.Runtime {
 			return Invoke (Get (jobject), (MethodBase) Get (jmethod), nonvirtual, args.Select ((a, i) => kinds [i + 1] switch {
 				'Z' => (object) a.z,
 				'I' => a.i,
-				'J' => a.j,
-				'D' => a.d,
 				_ => Get (a.l),
 			}).ToArray ());
 		}
