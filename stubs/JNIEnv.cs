@@ -204,6 +204,9 @@ namespace Android.Runtime {
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] args) => Call (jobject, jmethod, true, args);
 
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* args) =>
+			CallNonvirtualVoidMethod (jobject, jclass, jmethod, Args (jmethod, args));
+
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] args) => (bool) Call (jobject, jmethod, false, args);
 
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] args) => (bool) Call (jobject, jmethod, true, args);

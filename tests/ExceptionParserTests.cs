@@ -12,7 +12,16 @@ namespace Analytics.Tests {
 
 	// An app's parser: Play Services' getDescription (threadName, t) reaches this override, which calls its base.
 	public class TaggedParser : StandardExceptionParser {
+		public int PackageCalls;
+
 		public TaggedParser (Context context, ICollection<string> additionalPackages) : base (context, additionalPackages) {}
+
+		// A second call while the first runs would be the base call coming back here.
+		public override void SetIncludedPackages (Context context, ICollection<string> additionalPackages)
+		{
+			if (++PackageCalls == 1)
+				base.SetIncludedPackages (context, additionalPackages);
+		}
 
 		public override string GetDescription (Throwable cause, StackTraceElement element, string threadName) =>
 			"app: " + base.GetDescription (cause, element, threadName);
@@ -68,9 +77,13 @@ namespace Analytics.Tests {
 		public void ReachesTheOverrideOfAManagedSubclass ()
 		{
 			var parser = new TaggedParser (App, new List<string> ());
-			var t = Wrapped (Frame ("com.example.app.Cart", "total", 42));
+			var t = Wrapped (Frame ("com.example.app.Cart", "total", 42), Frame ("com.example.lib.Cache", "load", 9));
 
 			Assert.Equal ("app: IllegalStateException (@com.example.app.Cart:total:42) {main}", parser.GetDescription ("main", t));
+
+			parser.SetIncludedPackages (null, new List<string> { "com.example.lib" });
+			Assert.Equal (1, parser.PackageCalls);
+			Assert.Equal ("app: IllegalStateException (@com.example.lib.Cache:load:9) {main}", parser.GetDescription ("main", t));
 		}
 	}
 }

@@ -254,7 +254,10 @@ namespace Android.Gms.Analytics {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (context);
 				__args [1] = new JValue (native_additionalPackages);
-				JNIEnv.CallVoidMethod  (Handle, id_setIncludedPackages_Landroid_content_Context_Ljava_util_Collection_, __args);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setIncludedPackages_Landroid_content_Context_Ljava_util_Collection_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, Android.Gms.Analytics.StandardExceptionParser.id_setIncludedPackages_Landroid_content_Context_Ljava_util_Collection_, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_additionalPackages);
 			}
