@@ -45,7 +45,7 @@ namespace Android.Gms.Analytics {
 			IntPtr native_additionalPackages = JavaCollection<string>.ToLocalJniHandle (additionalPackages);
 			try {
 				JValue* __args = stackalloc JValue [2];
-				__args [0] = new JValue (context == null ? IntPtr.Zero : ((Java.Lang.Object)context).Handle);
+				__args [0] = new JValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JValue (native_additionalPackages);
 
 				if (GetType () != typeof (StandardExceptionParser)) {
@@ -74,10 +74,9 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr n_GetBestStackTraceElement_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_tValue)
 		{
-			StandardExceptionParser __this = (StandardExceptionParser) Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			StandardExceptionParser __this = Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Java.Lang.Throwable p0 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_tValue, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetBestStackTraceElement (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetBestStackTraceElement (p0));
 		}
 
 		static IntPtr id_getBestStackTraceElement_Ljava_lang_Throwable_;
@@ -115,10 +114,9 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr n_GetCause_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_tValue)
 		{
-			StandardExceptionParser __this = (StandardExceptionParser) Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			StandardExceptionParser __this = Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Java.Lang.Throwable p0 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_tValue, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetCause (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetCause (p0));
 		}
 
 		static IntPtr id_getCause_Ljava_lang_Throwable_;
@@ -156,11 +154,10 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr n_GetDescription_Ljava_lang_String_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_threadName, IntPtr native_tValue)
 		{
-			StandardExceptionParser __this = (StandardExceptionParser) Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			StandardExceptionParser __this = Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_threadName, JniHandleOwnership.DoNotTransfer);
 			Java.Lang.Throwable p1 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_tValue, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.NewString (__this.GetDescription (p0, p1));
-			return __ret;
+			return JNIEnv.NewString (__this.GetDescription (p0, p1));
 		}
 
 		static IntPtr id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_;
@@ -195,12 +192,11 @@ namespace Android.Gms.Analytics {
 
 		static IntPtr n_GetDescription_Ljava_lang_Throwable_Ljava_lang_StackTraceElement_Ljava_lang_String_(IntPtr jnienv, IntPtr native__this, IntPtr native_cause, IntPtr native_element, IntPtr native_threadName)
 		{
-			StandardExceptionParser __this = (StandardExceptionParser) Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			StandardExceptionParser __this = Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Java.Lang.Throwable p0 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_cause, JniHandleOwnership.DoNotTransfer);
 			Java.Lang.StackTraceElement p1 = Java.Lang.Object.GetObject<Java.Lang.StackTraceElement> (native_element, JniHandleOwnership.DoNotTransfer);
 			string p2 = JNIEnv.GetString (native_threadName, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.NewString (__this.GetDescription (p0, p1, p2));
-			return __ret;
+			return JNIEnv.NewString (__this.GetDescription (p0, p1, p2));
 		}
 
 		static IntPtr id_getDescription_Ljava_lang_Throwable_Ljava_lang_StackTraceElement_Ljava_lang_String_;
@@ -236,7 +232,7 @@ namespace Android.Gms.Analytics {
 
 		static void n_SetIncludedPackages_Landroid_content_Context_Ljava_util_Collection_(IntPtr jnienv, IntPtr native__this, IntPtr native_context, IntPtr native_additionalPackages)
 		{
-			StandardExceptionParser __this = (StandardExceptionParser) Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			StandardExceptionParser __this = Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Android.Content.Context p0 = Java.Lang.Object.GetObject<Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
 			System.Collections.Generic.ICollection<string> p1 = JavaCollection<string>.FromJniHandle (native_additionalPackages, JniHandleOwnership.DoNotTransfer);
 			__this.SetIncludedPackages (p0, p1);

@@ -125,8 +125,7 @@ namespace Android.Gms.Tagmanager
 		{
 			global::Android.Gms.Tagmanager.Container __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Tagmanager.Container> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string key = JNIEnv.GetString (native_key, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.GetBoolean (key);
-			return __ret;
+			return __this.GetBoolean (key);
 		}
 
 		static Delegate GetGetBoolean_Ljava_lang_String_Handler ()
@@ -160,8 +159,7 @@ namespace Android.Gms.Tagmanager
 		{
 			global::Android.Gms.Tagmanager.Container __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Tagmanager.Container> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string key = JNIEnv.GetString (native_key, JniHandleOwnership.DoNotTransfer);
-			double __ret = __this.GetDouble (key);
-			return __ret;
+			return __this.GetDouble (key);
 		}
 
 		static Delegate GetGetDouble_Ljava_lang_String_Handler ()
@@ -202,8 +200,7 @@ namespace Android.Gms.Tagmanager
 		{
 			global::Android.Gms.Tagmanager.Container __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Tagmanager.Container> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string key = JNIEnv.GetString (native_key, JniHandleOwnership.DoNotTransfer);
-			long __ret = __this.GetLong (key);
-			return __ret;
+			return __this.GetLong (key);
 		}
 
 		static IntPtr id_getLong_Ljava_lang_String_;
@@ -237,8 +234,7 @@ namespace Android.Gms.Tagmanager
 		{
 			global::Android.Gms.Tagmanager.Container __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Tagmanager.Container> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string key = JNIEnv.GetString (native_key, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.NewString (__this.GetString (key));
-			return __ret;
+			return JNIEnv.NewString (__this.GetString (key));
 		}
 
 		static IntPtr id_getString_Ljava_lang_String_;
@@ -462,8 +458,7 @@ namespace Android.Gms.Tagmanager
 				global::Android.Gms.Tagmanager.Container.IFunctionCallMacroCallback __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Tagmanager.Container.IFunctionCallMacroCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				string functionName = JNIEnv.GetString (native_functionName, JniHandleOwnership.DoNotTransfer);
 				global::System.Collections.Generic.IDictionary<string, global::Java.Lang.Object> parameters = global::Android.Runtime.JavaDictionary<string, global::Java.Lang.Object>.FromJniHandle (native_parameters, JniHandleOwnership.DoNotTransfer);
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetValue (functionName, parameters));
-				return __ret;
+				return JNIEnv.ToLocalJniHandle (__this.GetValue (functionName, parameters));
 			}
 #pragma warning restore 0169
 
