@@ -40,7 +40,7 @@ namespace Analytics.Tests {
 	}
 
 	class ThreadParser : Java.Lang.Object, IExceptionParser {
-		public string GetDescription (string threadName, Throwable tValue) => $"{tValue.Message} on {threadName}";
+		public string GetDescription (string threadName, Throwable throwable) => $"{throwable.Message} on {threadName}";
 	}
 
 	public class CallbackTests {

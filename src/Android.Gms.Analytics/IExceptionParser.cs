@@ -7,7 +7,7 @@ namespace Android.Gms.Analytics {
 	public interface IExceptionParser : IJavaObject, IDisposable {
 
 		[Register ("getDescription", "(Ljava/lang/String;Ljava/lang/Throwable;)Ljava/lang/String;", "GetGetDescription_Ljava_lang_String_Ljava_lang_Throwable_Handler:Android.Gms.Analytics.IExceptionParserInvoker, Xamarin.GooglePlayServices.Analytics")]
-		string GetDescription (string threadName, Java.Lang.Throwable tValue);
+		string GetDescription (string threadName, Java.Lang.Throwable throwable);
 	}
 
 	[global::Android.Runtime.Register ("com/google/android/gms/analytics/ExceptionParser", DoNotGenerateAcw=true)]
@@ -61,21 +61,21 @@ namespace Android.Gms.Analytics {
 			return cb_getDescription_Ljava_lang_String_Ljava_lang_Throwable_;
 		}
 
-		static IntPtr n_GetDescription_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_threadName, IntPtr native_tValue)
+		static IntPtr n_GetDescription_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_threadName, IntPtr native_throwable)
 		{
 			IExceptionParser __this = global::Java.Lang.Object.GetObject<IExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string threadName = JNIEnv.GetString (native_threadName, JniHandleOwnership.DoNotTransfer);
-			Java.Lang.Throwable tValue = global::Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_tValue, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.NewString (__this.GetDescription (threadName, tValue));
+			Java.Lang.Throwable throwable = global::Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.GetDescription (threadName, throwable));
 		}
 
 		IntPtr id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_;
-		public unsafe string GetDescription (string threadName, Java.Lang.Throwable tValue)
+		public unsafe string GetDescription (string threadName, Java.Lang.Throwable throwable)
 		{
 			if (id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "getDescription", "(Ljava/lang/String;Ljava/lang/Throwable;)Ljava/lang/String;");
 			IntPtr native_threadName = JNIEnv.NewString (threadName);
-			string __ret = JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_, new JValue (native_threadName), new JValue (tValue)), JniHandleOwnership.TransferLocalRef);
+			string __ret = JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_, new JValue (native_threadName), new JValue (throwable)), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_threadName);
 			return __ret;
 		}

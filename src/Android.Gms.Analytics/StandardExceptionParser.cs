@@ -72,23 +72,23 @@ namespace Android.Gms.Analytics {
 			return cb_getBestStackTraceElement_Ljava_lang_Throwable_;
 		}
 
-		static IntPtr n_GetBestStackTraceElement_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_tValue)
+		static IntPtr n_GetBestStackTraceElement_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_throwable)
 		{
 			StandardExceptionParser __this = Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			Java.Lang.Throwable p0 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_tValue, JniHandleOwnership.DoNotTransfer);
+			Java.Lang.Throwable p0 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.GetBestStackTraceElement (p0));
 		}
 
 		static IntPtr id_getBestStackTraceElement_Ljava_lang_Throwable_;
 
 		[Register("getBestStackTraceElement", "(Ljava/lang/Throwable;)Ljava/lang/StackTraceElement;", "GetGetBestStackTraceElement_Ljava_lang_Throwable_Handler")]
-		public virtual unsafe StackTraceElement GetBestStackTraceElement (Java.Lang.Throwable tValue)
+		public virtual unsafe StackTraceElement GetBestStackTraceElement (Java.Lang.Throwable throwable)
 		{
 			if (id_getBestStackTraceElement_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_getBestStackTraceElement_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "getBestStackTraceElement", "(Ljava/lang/Throwable;)Ljava/lang/StackTraceElement;");
 			try {
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (tValue);
+				__args [0] = new JValue (throwable);
 				if (GetType () == ThresholdType)
 					try {
 						return Java.Lang.Object.GetObject<Java.Lang.StackTraceElement> (JNIEnv.CallObjectMethod  (Handle, id_getBestStackTraceElement_Ljava_lang_Throwable_, __args), JniHandleOwnership.TransferLocalRef);
@@ -112,23 +112,23 @@ namespace Android.Gms.Analytics {
 			return cb_getCause_Ljava_lang_Throwable_;
 		}
 
-		static IntPtr n_GetCause_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_tValue)
+		static IntPtr n_GetCause_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_throwable)
 		{
 			StandardExceptionParser __this = Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			Java.Lang.Throwable p0 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_tValue, JniHandleOwnership.DoNotTransfer);
+			Java.Lang.Throwable p0 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.GetCause (p0));
 		}
 
 		static IntPtr id_getCause_Ljava_lang_Throwable_;
 
 		[Register("getCause", "(Ljava/lang/Throwable;)Ljava/lang/Throwable;", "GetGetCause_Ljava_lang_Throwable_Handler")]
-		public virtual unsafe Java.Lang.Throwable GetCause (Java.Lang.Throwable tValue)
+		public virtual unsafe Java.Lang.Throwable GetCause (Java.Lang.Throwable throwable)
 		{
 			if (id_getCause_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_getCause_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "getCause", "(Ljava/lang/Throwable;)Ljava/lang/Throwable;");
 			try {
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (tValue);
+				__args [0] = new JValue (throwable);
 				if (GetType () == ThresholdType)
 					try {
 						return Java.Lang.Object.GetObject<Java.Lang.Throwable> (JNIEnv.CallObjectMethod  (Handle, id_getCause_Ljava_lang_Throwable_, __args), JniHandleOwnership.TransferLocalRef);
@@ -152,18 +152,18 @@ namespace Android.Gms.Analytics {
 			return cb_getDescription_Ljava_lang_String_Ljava_lang_Throwable_;
 		}
 
-		static IntPtr n_GetDescription_Ljava_lang_String_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_threadName, IntPtr native_tValue)
+		static IntPtr n_GetDescription_Ljava_lang_String_Ljava_lang_Throwable_(IntPtr jnienv, IntPtr native__this, IntPtr native_threadName, IntPtr native_throwable)
 		{
 			StandardExceptionParser __this = Java.Lang.Object.GetObject<StandardExceptionParser> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string p0 = JNIEnv.GetString (native_threadName, JniHandleOwnership.DoNotTransfer);
-			Java.Lang.Throwable p1 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_tValue, JniHandleOwnership.DoNotTransfer);
+			Java.Lang.Throwable p1 = Java.Lang.Object.GetObject<Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.NewString (__this.GetDescription (p0, p1));
 		}
 
 		static IntPtr id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_;
 
 		[Register("getDescription", "(Ljava/lang/String;Ljava/lang/Throwable;)Ljava/lang/String;", "GetGetDescription_Ljava_lang_String_Ljava_lang_Throwable_Handler")]
-		public virtual unsafe string GetDescription (string threadName, Java.Lang.Throwable tValue)
+		public virtual unsafe string GetDescription (string threadName, Java.Lang.Throwable throwable)
 		{
 			if (id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "getDescription", "(Ljava/lang/String;Ljava/lang/Throwable;)Ljava/lang/String;");
@@ -171,7 +171,7 @@ namespace Android.Gms.Analytics {
 			try {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (native_threadName);
-				__args [1] = new JValue (tValue);
+				__args [1] = new JValue (throwable);
 				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getDescription_Ljava_lang_String_Ljava_lang_Throwable_, __args), JniHandleOwnership.TransferLocalRef);
 				else
